@@ -80,12 +80,15 @@ namespace MwLine
             int newAxisPos = chart.CompositeChart.ChartLayers.Add(clTemp);
 
             object max = clTemp.Series.GetDataMaximum(Infragistics.UltraChart.Shared.Styles.AxisDataType.Numeric);
+            object min = clTemp.Series.GetDataMinimum(Infragistics.UltraChart.Shared.Styles.AxisDataType.Numeric);
+            double maxWert = Double.Parse(max.ToString());
             
-            // Each added layer stretches the maximum by a tenth of its layer index (index 2 gives
-            // max*1.2), so curves on separate axes do not share the same top edge. The shared
+            // The axis starts at zero, or lower when the data go below it. Each added layer raises
+            // the maximum by a tenth of its layer index times its size (index 2 gives max*1.2 for a
+            // positive max), so curves on separate axes do not share the same top edge. The shared
             // static scaler is overwritten here and read right below, so the two range lines must
             // stay directly after this call.
-            MwLine.skalierung.CalculateMinMaxAchse(0.0, Double.Parse(max.ToString())*(1+newAxisPos/10.0));
+            MwLine.skalierung.CalculateMinMaxAchse(Math.Min(0.0, Double.Parse(min.ToString())), maxWert + Math.Abs(maxWert)*newAxisPos/10.0);
 
             axeY.RangeMin = MwLine.skalierung.UntersterSkalenWert;
             axeY.RangeMax = MwLine.skalierung.ObersterSkalenWert;
@@ -158,7 +161,8 @@ namespace MwLine
 
             double bandUnten = Math.Floor(minWert / intervall) * intervall;
             // A rounded floor within one unit of the minimum is replaced by the minimum itself.
-            // For the minimum of 0 passed by MwLine, the floor is 0 and nothing changes.
+            // For a minimum of 0, as MwLine passes for data not below zero, the floor is 0 and
+            // nothing changes.
             if (Math.Abs(bandUnten - minWert) < 1.0)
                 this.untersterSkalenWert = minWert;
             else

@@ -128,6 +128,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
         {
             return this.SelectMany(s => s.Values).Max();
         }
+
+        // The smallest value of all series, nulls left out.
+        public object GetDataMinimum(AxisDataType dataType)
+        {
+            return this.SelectMany(s => s.Values).Min();
+        }
     }
 
     public class ChartLayerAppearance
