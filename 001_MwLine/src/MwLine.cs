@@ -77,7 +77,7 @@ namespace MwLine
             clTemp.AxisX = axeX;
             clTemp.AxisY = axeY;
             // The index returned here feeds the per-layer stretch of the maximum below.
-            int newAxisPos = chart.CompositeChart.ChartLayers.Add(clTemp);
+            int layerIndex = chart.CompositeChart.ChartLayers.Add(clTemp);
 
             object max = clTemp.Series.GetDataMaximum(Infragistics.UltraChart.Shared.Styles.AxisDataType.Numeric);
             object min = clTemp.Series.GetDataMinimum(Infragistics.UltraChart.Shared.Styles.AxisDataType.Numeric);
@@ -88,7 +88,7 @@ namespace MwLine
             // positive max), so curves on separate axes do not share the same top edge. The shared
             // static scaler is overwritten here and read right below, so the two range lines must
             // stay directly after this call.
-            MwLine.skalierung.CalculateMinMaxAchse(Math.Min(0.0, Double.Parse(min.ToString())), maxWert + Math.Abs(maxWert)*newAxisPos/10.0);
+            MwLine.skalierung.CalculateMinMaxAchse(Math.Min(0.0, Double.Parse(min.ToString())), maxWert + Math.Abs(maxWert)*layerIndex/10.0);
 
             axeY.RangeMin = MwLine.skalierung.UntersterSkalenWert;
             axeY.RangeMax = MwLine.skalierung.ObersterSkalenWert;
