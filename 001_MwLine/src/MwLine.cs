@@ -142,7 +142,7 @@ namespace MwLine
             double log10 = Math.Log10(range) - 0.0001; //Wegen -3 Rundungsfehler
 
             int exponent = ((int)Math.Floor(log10));
-            double basis = Math.Pow(10.0, (double)exponent);
+            double basis = Math.Pow(10.0, exponent);
             double x = Math.Pow(10.0, log10 - exponent);
 
             if (x > 0 && x <= 2)
